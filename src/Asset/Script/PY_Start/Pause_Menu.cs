@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Pause_Menu : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+
+	public void Continue() {
+
+	}
+
+}

@@ -1,0 +1,113 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Tower_L_lvl2_update : MonoBehaviour {
+    private Collider MyCollider;
+    public Transform MyRadius;//Значение радиуса,которое необходимо для Raycast.
+    public Transform Button_nextlvl; //Transform для кнопки улучшения башни.
+
+    public GameObject CanvasVar;
+    public GameObject Button_Shablon_T_L_LVL3activ;
+    public GameObject Obj_Tower_lvl3;
+
+    public GameObject Radius_ScaleThis;
+    public GameObject Sounds_Building;
+    private GameObject Obj_Tower_lvl3Stay; // Сохраняем созданную башню
+    private GameObject G__O_VAR;
+    private GameObject G_O_GV;
+
+    public Text MyTowerInfo; //Информация о башне
+    public Text Towerlvl3Info; //Информация о башне
+    public Text TowerUpdateCost; // Цена улучшения
+
+    private GO_Global_Var G_O_VAR;
+    private GameValues Game_Values;
+
+
+    public bool ActivRadius; // Активности радиуса
+    public bool thisTowerActiv; // Активность текущей башни
+    public bool TowerNextlvl; // Активность улучшения
+
+    void Start() {
+        G_O_GV = GameObject.Find("GOGameValues");
+        Game_Values = G_O_GV.GetComponent<GameValues>();
+
+        G__O_VAR = GameObject.Find("GO_Global_Var");
+        G_O_VAR = G__O_VAR.GetComponent<GO_Global_Var>();
+
+        TowerUpdateCost.text = "Cost update \n" + G_O_VAR.Cost_MachineLaserLVL3 + " silvers";
+
+        MyCollider = GetComponent<Collider>();
+
+    }
+    void Update() {
+        if (ActivRadius == true) {
+            Radius_ScaleThis.SetActive(true);
+            CanvasVar.SetActive(true);
+            if (thisTowerActiv == true) {
+                MyTowerInfo.text = "The tower the Blaster of the 2nd level \n • Attacks air and land purposes.\n • Attack radius:" + G_O_VAR.T_L_Radius_2 + "meter \n • Damage:" + G_O_VAR.T_L_Damage_2 + "\n • Shots in a minute:" + G_O_VAR.T_L_ShotSpeed_2;
+
+
+            }
+            else if (TowerNextlvl == true) {
+                MyTowerInfo.text = "The tower the Blaster of the 3rd level \n • Attacks air and land purposes.\n • Attack radius:" + G_O_VAR.T_L_Radius_3 + "meter \n • Damage:" + G_O_VAR.T_L_Damage_3 + "\n • Shots in a minute:" + G_O_VAR.T_L_ShotSpeed_3;
+            }
+
+        }
+        else if (ActivRadius == false) {
+            Radius_ScaleThis.SetActive(false); //Скрываем радиус
+            CanvasVar.SetActive(false);
+            thisTowerActiv = false;
+            TowerNextlvl = false;
+
+            //обновление башни
+            Button_Shablon_T_L_LVL3activ.SetActive(false);
+        }
+        RaycastHit See; //Переменная RaycastHit
+        Ray Bullets = Camera.main.ScreenPointToRay(Input.mousePosition); //Нажатие выстрелили
+        if (Physics.Raycast(Bullets, out See)) {
+            if (Input.GetMouseButtonDown(0)) { // Если была нажата кнопка
+                if (See.collider != MyCollider && See.collider.tag != "UI_ButtonTower") { // Если мы не попали на текущую башню .а также не попали на кнопку башни
+                    ActivRadius = false; //Делаем радиус НЕ видимым.
+                    thisTowerActiv = false;
+                    Debug.Log("Это не то что нужно)");
+                }
+                if (See.collider == MyCollider) {//Если мы попали на текущую башню
+                    if (ActivRadius == true) {
+                        ActivRadius = false; // если радиус виден,то мы отключаем его
+                        thisTowerActiv = false;
+                        Debug.Log("Не чего не делать");
+                    }
+                    else if (ActivRadius == false) {
+                        ActivRadius = true; // если радиус не виден,то мы включаем его.
+                        thisTowerActiv = true;
+                        Debug.Log("Активируем видимость радиуса");
+                    }
+                }
+                if (See.collider.name == Button_nextlvl.name) {
+                    //Если мы нажали на кнопку улучшения башни
+                    //Проверка на наличие денег
+                    if ((G_O_VAR.Using_Tower_T_L3) &&
+                    Game_Values.ScaneMoney >= G_O_VAR.Cost_MachineLaserLVL3) { //Проверяем и отнимаем
+
+                        //Проверка на улучшения башни
+                        if (TowerNextlvl == true) {
+                            Game_Values.ScaneMoney -= G_O_VAR.Cost_MachineLaserLVL3;
+                            TowerNextlvl = false;
+                            thisTowerActiv = true;
+                            Instantiate(Sounds_Building, transform.position, Quaternion.identity);
+                            Destroy(gameObject, 0.1f); //Удаляем эту башню
+                            Obj_Tower_lvl3Stay = Instantiate(Obj_Tower_lvl3.gameObject, transform.position, Quaternion.identity) as GameObject;
+                        }
+                        else if (TowerNextlvl == false) {
+                            thisTowerActiv = false;
+                            TowerNextlvl = true;
+                            Button_Shablon_T_L_LVL3activ.SetActive(true);
+                        }
+                    }
+                }
+
+            }
+        }
+    }
+}
