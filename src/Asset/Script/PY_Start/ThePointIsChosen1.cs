@@ -9,6 +9,8 @@ public class ThePointIsChosen1 : MonoBehaviour {
 
 	//Ссылка на шаблонный обьект
 	public GameObject TemplateCreationTower;
+	//Точка уже занята купленной башней
+	public bool Activation;
 	private GameObject My_CameraObj;
 	// Use this for initialization
 	void Start () {

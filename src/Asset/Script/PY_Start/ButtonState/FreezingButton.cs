@@ -13,7 +13,7 @@ public class FreezingButton : MonoBehaviour {
 
 	public bool FreezingGun;
 
-	public TPIC1 TPIC;
+	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
 

@@ -14,7 +14,7 @@ public class LaserButton : MonoBehaviour {
 
 	public bool LaserGun;
 
-	public TPIC1 TPIC;
+	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
 

@@ -13,7 +13,7 @@ public class MachineButton : MonoBehaviour {
 
 	public bool MachineGun;
 
-	public TPIC1 TPIC;
+	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
 

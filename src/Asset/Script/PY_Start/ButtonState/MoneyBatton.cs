@@ -10,7 +10,7 @@ public class MoneyBatton : MonoBehaviour {
 
 	public bool MachineGun;
 
-	public TPIC1 TPIC;
+	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
 

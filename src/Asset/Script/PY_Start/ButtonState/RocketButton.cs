@@ -13,7 +13,7 @@ public class RocketButton : MonoBehaviour {
 
 	public bool RocketGun;
 
-	public TPIC1 TPIC;
+	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
 

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+//Значения уровня: на обьекте "GOGameValues"
+public class GameValues : MonoBehaviour {
+
+	//Деньги уровня
+	public int ScaneMoney = 300;
+}
