@@ -9,12 +9,17 @@ public static class Scenes {
 
 	public static void Level() {
 		Prefabs.Clear();
-		Globals();
-		Add<GameValues>(Make("GOGameValues"));
+		GO_Global_Var globals = Globals();
+		GameValues values = Add<GameValues>(Make("GOGameValues"));
+
+		// The build points come before Main Camera: a point's Update sees a click before PointCreationTower's does.
+		for (int i = 0; i < 2; i++)
+			BuildPoint(i, -10 + 20 * i, 5, globals, values);
 
 		GameObject camera = Make("Main Camera", null, 0, 0, -10);
 		camera.tag = "MainCamera";
 		Add<Camera>(camera);
+		Add<PointCreationTower>(camera).ChosenStructurePoint = new bool[2];
 		MoveCamera move = Add<MoveCamera>(camera);
 		move.Speed = 5;
 		move.Camera_Min_Location = new Vector3(-10, 0, -10);
@@ -37,6 +42,109 @@ public static class Scenes {
 		Wire(pause, gameUI.transform);
 		pause.SpeedScane.text = "1x";
 		Make("PauseMenuUI").tag = "UI_PauseMenuActiv";
+
+		Box(Make("Map", null, 0, 0, 1), 200, 200).tag = "Map";
+
+		GameObject sound = Prefab(Make("Sounds_Building"));
+		Add<AudioSource>(sound);
+		GameObject[] stages = new GameObject[4];
+		for (int i = 0; i < 4; i++)
+			stages[i] = Prefab(Make("PrefabMachineGunStage" + (i + 1)));
+		Construction("Construction_T", -15, stages, Kind<Tower_T_lvl1_update, Tower_T_lvl2_update>("T", globals.Radius_T_T_lvl_1, globals.Radius_T_T_lvl_2, sound));
+		Construction("Construction_R", -5, stages, Kind<Tower_R_lvl1_update, Tower_R_lvl2_update>("R", globals.Radius_T_R_lvl_1, globals.Radius_T_R_lvl_2, sound));
+		Construction("Construction_L", 5, stages, Kind<Tower_L_lvl1_update, Tower_L_lvl2_update>("L", globals.Radius_T_L_lvl_1, globals.Radius_T_L_lvl_2, sound));
+		Construction("Construction_F", 15, stages, Kind<Tower_F_lvl1_update, Tower_F_lvl2_update>("F", globals.Radius_T_F_lvl_1, globals.Radius_T_F_lvl_2, sound));
+	}
+
+	// A build point and its build menu with the four buy buttons; on the second point "Machine gun" is a MoneyBatton.
+	static void BuildPoint(int index, float x, float y, GO_Global_Var globals, GameValues values) {
+		GameObject point = Box(Make("The point is chosen" + index, null, x, y, 0), 2, 2);
+		point.tag = "The point is chosen";
+		ThePointIsChosen1 chosen = Add<ThePointIsChosen1>(point);
+		chosen.MyIndexP_I_C = (byte)index;
+		chosen.TemplateCreationTower = Make("TemplateCreationTower", null, x, y, -1);
+		Wire(Add<Template_Creation_of_tower>(chosen.TemplateCreationTower), chosen.TemplateCreationTower.transform);
+		Transform menu = chosen.TemplateCreationTower.transform;
+		if (index == 1) {
+			MoneyBatton money = Add<MoneyBatton>(Button("Machine gun", menu, -2, 2));
+			money.Cost = globals.Cost_MachineGunLVL1;
+			money.GOScaneValues = values;
+			money.TPIC = chosen;
+			money.MyPointIsCh = point;
+		} else {
+			MachineButton machine = Add<MachineButton>(Button("Machine gun", menu, -2, 2));
+			machine.TPIC = chosen;
+			machine.MyPointIsCh = point;
+		}
+		RocketButton rocket = Add<RocketButton>(Button("Rocket gun", menu, 2, 2));
+		rocket.TPIC = chosen;
+		rocket.MyPointIsCh = point;
+		LaserButton laser = Add<LaserButton>(Button("Laser gun", menu, -2, -2));
+		laser.TPIC = chosen;
+		laser.MyPointIsCh = point;
+		FreezingButton freezing = Add<FreezingButton>(Button("Magic gun", menu, 2, -2));
+		freezing.TPIC = chosen;
+		freezing.MyPointIsCh = point;
+		chosen.TemplateCreationTower.SetActive(false);
+	}
+
+	static GameObject Button(string name, Transform menu, float x, float y) {
+		GameObject button = Box(Make(name, menu, menu.position.x + x, menu.position.y + y, -1), 1.5f, 1.5f);
+		Add<Renderer>(button);
+		return button;
+	}
+
+	// A tower under construction: four stages, then the level-1 tower.
+	static void Construction(string name, float x, GameObject[] stages, GameObject tower) {
+		GameObject obj = Make(name, null, x, -5, 0);
+		PointConstrectionPercent construction = Add<PointConstrectionPercent>(obj);
+		construction.PrefabMachineGunStage1 = stages[0];
+		construction.PrefabMachineGunStage2 = stages[1];
+		construction.PrefabMachineGunStage3 = stages[2];
+		construction.PrefabMachineGunStage4 = stages[3];
+		construction.PrefabMachineGunStage5 = tower;
+		construction.MaskaPCP = Bar(obj);
+	}
+
+	static GameObject Bar(GameObject obj) {
+		GameObject bar = Make("MaskaPCP", obj.transform);
+		Add<RectTransform>(bar);
+		return bar;
+	}
+
+	// The level-1 tower prefab of a kind; each level's upgrade in progress leaves the next level, level 3 a plain tower.
+	static GameObject Kind<Level1, Level2>(string kind, Vector3 radius1, Vector3 radius2, GameObject sound)
+		where Level1 : MonoBehaviour, new() where Level2 : MonoBehaviour, new() {
+		GameObject level3 = Prefab(Box(Make("Tower_" + kind + "_lvl3"), 2, 2));
+		GameObject level2 = Tower<Level2>("Tower_" + kind + "_lvl2", Upgrade("Upgrade_" + kind + "_lvl3", level3), radius2, sound);
+		return Tower<Level1>("Tower_" + kind + "_lvl1", Upgrade("Upgrade_" + kind + "_lvl2", level2), radius1, sound);
+	}
+
+	static GameObject Upgrade(string name, GameObject tower) {
+		GameObject obj = Make(name);
+		Update_Tower_Percent percent = Add<Update_Tower_Percent>(obj);
+		percent.Object = obj.transform;
+		percent.PrefabMachineGunStage1 = tower;
+		percent.MaskaPCP = Bar(obj);
+		return Prefab(obj);
+	}
+
+	// A tower: its radius, and its info canvas with the texts, the next-level button and the next-level template.
+	static GameObject Tower<T>(string name, GameObject next, Vector3 radius, GameObject sound) where T : MonoBehaviour, new() {
+		GameObject tower = Box(Make(name), 2, 2);
+		T script = Add<T>(tower);
+		Field(script, "Obj_Tower_lvl").SetValue(script, next);
+		Field(script, "Sounds_Building").SetValue(script, sound);
+		GameObject canvas = Make("CanvasVar", tower.transform);
+		Field(script, "CanvasVar").SetValue(script, canvas);
+		Wire(script, canvas.transform);
+		GameObject button = Box(((Transform)Field(script, "Button_nextlvl").GetValue(script)).gameObject, 1, 1);
+		button.transform.position = new Vector3(2.5f, 2, -1);
+		button.tag = "UI_ButtonTower";
+		((GameObject)Field(script, "Radius_ScaleThis").GetValue(script)).transform.localScale = radius;
+		((GameObject)Field(script, "Button_Shablon").GetValue(script)).SetActive(false);
+		canvas.SetActive(false);
+		return Prefab(tower);
 	}
 
 	// The player's global values: made once and kept across loads.

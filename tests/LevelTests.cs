@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -105,5 +106,177 @@ public class LevelTests {
 		game.Run("call Pause.WorldMap");
 		Assert.Equal("ChoseLevel", asked);
 		Assert.Equal(1f, Time.timeScale);
+	}
+
+	static int Value(string name) {
+		GO_Global_Var globals = Script<GO_Global_Var>("GO_Global_Var");
+		return System.Convert.ToInt32(typeof(GO_Global_Var).GetField(name).GetValue(globals));
+	}
+
+	static int Count(string name) {
+		return Engine.Objects.Count(obj => obj.name == name);
+	}
+
+	[Fact]
+	public void ABuildPointOpensItsMenuAndAClickElsewhereClosesIt() {
+		At(0.02f);
+		GameObject menu0 = Script<ThePointIsChosen1>("The point is chosen0").TemplateCreationTower;
+		GameObject menu1 = Script<ThePointIsChosen1>("The point is chosen1").TemplateCreationTower;
+		game.Run("click The point is chosen0");
+		At(0.5f);
+		Assert.True(menu0.activeSelf);
+		Assert.True(menu0.transform.localScale.x >= 1);
+		Template_Creation_of_tower prices = menu0.GetComponent<Template_Creation_of_tower>();
+		Assert.Equal("" + Value("Cost_MachineGunLVL1"), prices.Cost_Terrel.text);
+		Assert.Equal("" + Value("Cost_MachineRocketLVL1"), prices.Cost_Rocket.text);
+		Assert.Equal("" + Value("Cost_MachineLaserLVL1"), prices.Cost_Laser.text);
+		Assert.Equal("" + Value("Cost_MachineFreezingLVL1"), prices.Cost_Ice.text);
+
+		game.Run("click Map");
+		At(0.6f);
+		Assert.False(menu0.activeSelf);
+		game.Run("click The point is chosen0");
+		At(0.7f);
+		Assert.True(menu0.activeSelf);
+		Assert.InRange(menu0.transform.localScale.x, 0.1f, 0.5f);
+		At(1.5f);
+		Assert.True(menu0.transform.localScale.x >= 1);
+		Assert.Equal("" + Value("Cost_MachineGunLVL1"), prices.Cost_Terrel.text);
+
+		game.Run("click The point is chosen1");
+		At(1.6f);
+		Assert.False(menu0.activeSelf);
+		Assert.True(menu1.activeSelf);
+		Assert.Equal(new[] { false, true }, Camera.main.GetComponent<PointCreationTower>().ChosenStructurePoint);
+	}
+
+	[Theory]
+	[InlineData(0, "Machine gun", "MachineGun", "Cost_MachineGunLVL1")]
+	[InlineData(0, "Rocket gun", "RocketGun", "Cost_MachineRocketLVL1")]
+	[InlineData(0, "Laser gun", "LaserGun", "Cost_MachineLaserLVL1")]
+	[InlineData(0, "Magic gun", "FreezingGun", "Cost_MachineFreezingLVL1")]
+	[InlineData(1, "Machine gun", "MachineGun", "Cost_MachineGunLVL1")]
+	public void ABuyButtonSellsItsTowerOnlyForMoneyEnough(int index, string button, string gun, string cost) {
+		At(0.02f);
+		GameValues values = Script<GameValues>("GOGameValues");
+		ThePointIsChosen1 point = Script<ThePointIsChosen1>("The point is chosen" + index);
+		game.Run("click The point is chosen" + index);
+		At(0.1f);
+		GameObject obj = GameObject.Find(button);
+		MonoBehaviour script = obj.GetComponent<MonoBehaviour>();
+		int price = Value(cost);
+		values.ScaneMoney = price - 1;
+		At(0.14f);
+		Assert.Equal(Color.gray, obj.GetComponent<Renderer>().material.color);
+		game.Run("click " + button);
+		Assert.Equal(price - 1, values.ScaneMoney);
+		Assert.False((bool)script.GetType().GetField(gun).GetValue(script));
+		Assert.True(point.gameObject.activeSelf);
+
+		values.ScaneMoney = price;
+		At(0.2f);
+		Assert.Equal(Color.white, obj.GetComponent<Renderer>().material.color);
+		game.Run("click " + button);
+		Assert.Equal(0, values.ScaneMoney);
+		Assert.True((bool)script.GetType().GetField(gun).GetValue(script));
+		Assert.True(point.Activation);
+		Assert.False(point.gameObject.activeSelf);
+		Assert.False(point.TemplateCreationTower.activeSelf);
+		Assert.Equal(new[] { false, false }, Camera.main.GetComponent<PointCreationTower>().ChosenStructurePoint);
+	}
+
+	[Fact]
+	public void ATowerIsBuiltInStagesAndAnUpgradeLeavesTheNextTowerOnce() {
+		PointConstrectionPercent construction = Script<PointConstrectionPercent>("Construction_T");
+		GameObject site = construction.gameObject;
+		RectTransform bar = construction.MaskaPCP.GetComponent<RectTransform>();
+		var stages = new System.Collections.Generic.List<float>();
+		GameObject stage = null;
+		float size = 0;
+		while (Count("Tower_T_lvl1(Clone)") == 0) {
+			At(now + Game.Step);
+			Assert.True(bar.sizeDelta.x >= size);
+			size = bar.sizeDelta.x;
+			GameObject shown = construction.PMGS4 ?? construction.PMGS3 ?? construction.PMGS2 ?? construction.PMGS1;
+			if (shown != stage) {
+				stages.Add(construction.Start_TimeInt);
+				Assert.True(stage == null || !Engine.Objects.Contains(stage));
+				stage = shown;
+			}
+		}
+		stages.Add(construction.Start_TimeInt);
+		Assert.Equal(new float[] { 0, 3, 5, 7, 10 }, stages);
+		At(now + Game.Step);
+		Assert.DoesNotContain(site, Engine.Objects);
+		Assert.DoesNotContain(stage, Engine.Objects);
+
+		Object.Instantiate(Scenes.Prefabs["Upgrade_T_lvl2"], new Vector3(0, -15, 0), Quaternion.identity);
+		At(now + 2.4f);
+		Assert.Equal(0, Count("Tower_T_lvl2(Clone)"));
+		At(now + 0.2f);
+		Assert.Equal(1, Count("Tower_T_lvl2(Clone)"));
+		Assert.Equal(0, Count("Upgrade_T_lvl2(Clone)"));
+		At(now + 3);
+		Assert.Equal(1, Count("Tower_T_lvl2(Clone)"));
+	}
+
+	[Theory]
+	[InlineData("T", "Cost_MachineGunLVL2", "Cost_MachineGunLVL3")]
+	[InlineData("R", "Cost_MachineRocketLVL2", "Cost_MachineRocketLVL3")]
+	[InlineData("L", "Cost_MachineLaserLVL2", "Cost_MachineLaserLVL3")]
+	[InlineData("F", "Cost_MachineFreezingLVL2", "Cost_MachineFreezingLVL3")]
+	public void ASelectedTowerShowsItsStatsAndUpgradesWhenBoughtAndPaid(string kind, string cost2, string cost3) {
+		const string level1 = "of the 1st level", level2 = "of the 2nd level";
+		At(6);
+		GO_Global_Var globals = Script<GO_Global_Var>("GO_Global_Var");
+		GameValues values = Script<GameValues>("GOGameValues");
+		GameObject tower = GameObject.Find("Tower_" + kind + "_lvl1(Clone)");
+		MonoBehaviour script = tower.GetComponent<MonoBehaviour>();
+		Text info = (Text)script.GetType().GetField("MyTowerInfo").GetValue(script);
+		GameObject radius = (GameObject)script.GetType().GetField("Radius_ScaleThis").GetValue(script);
+		values.ScaneMoney = Value(cost2);
+
+		game.Run("click Tower_" + kind + "_lvl1(Clone)");
+		At(6.1f);
+		Assert.True(radius.activeInHierarchy);
+		Assert.Contains(level1, info.text);
+		Assert.Contains("radius:" + Value("T_" + kind + "_Radius_1") + "meter", info.text);
+		Assert.Contains("" + Value(cost2), ((Text)script.GetType().GetField("TowerUpdateCost").GetValue(script)).text);
+		if (kind != "F")
+			Assert.Contains("Damage:" + Value("T_" + kind + "_Damage_1"), info.text);
+
+		game.Run("click Button_nextlvl");
+		At(6.2f);
+		Assert.Contains(level1, info.text);
+		typeof(GO_Global_Var).GetField("Using_Tower_T_" + kind + "2").SetValue(globals, true);
+		values.ScaneMoney = Value(cost2) - 1;
+		game.Run("click Button_nextlvl");
+		At(6.3f);
+		Assert.Contains(level1, info.text);
+
+		values.ScaneMoney = Value(cost2);
+		game.Run("click Button_nextlvl");
+		At(6.4f);
+		Assert.Contains(level2, info.text);
+		Assert.Contains("radius:" + Value("T_" + kind + "_Radius_2") + "meter", info.text);
+		game.Run("click Button_nextlvl");
+		Assert.Equal(0, values.ScaneMoney);
+		Assert.Equal(1, Count("Upgrade_" + kind + "_lvl2(Clone)"));
+		Assert.Equal(1, Count("Sounds_Building(Clone)"));
+		At(6.6f);
+		Assert.DoesNotContain(tower, Engine.Objects);
+
+		At(9.5f);
+		game.Run("click Tower_" + kind + "_lvl2(Clone)");
+		At(9.6f);
+		script = GameObject.Find("Tower_" + kind + "_lvl2(Clone)").GetComponent<MonoBehaviour>();
+		info = (Text)script.GetType().GetField("MyTowerInfo").GetValue(script);
+		Assert.Contains(level2, info.text);
+		Assert.Contains("" + Value(cost3), ((Text)script.GetType().GetField("TowerUpdateCost").GetValue(script)).text);
+		radius = (GameObject)script.GetType().GetField("Radius_ScaleThis").GetValue(script);
+		Assert.True(radius.activeInHierarchy);
+		game.Run("click Map");
+		At(9.7f);
+		Assert.False(radius.activeInHierarchy);
 	}
 }

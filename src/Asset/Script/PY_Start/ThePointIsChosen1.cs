@@ -46,7 +46,7 @@ public class ThePointIsChosen1 : MonoBehaviour {
 			if (Physics.Raycast (ray, out hit) && MyCamera.InvalidObject == false && hit.collider.name == this.gameObject.name)
 			{
 
-				for (int i = 1; i < MyCamera.IntCountChosenStructurePoint; i++) {
+				for (int i = 0; i < MyCamera.IntCountChosenStructurePoint; i++) {
 					MyCamera.ChosenStructurePoint [i] = false;
 					TemplateCreationTower.SetActive (false);
 					MyCamera.InvalidObject = true;
@@ -58,7 +58,7 @@ public class ThePointIsChosen1 : MonoBehaviour {
 	}
 
 	void OnDisable(){
-		for (int i = 1; i < MyCamera.IntCountChosenStructurePoint; i++) {
+		for (int i = 0; i < MyCamera.IntCountChosenStructurePoint; i++) {
 			MyCamera.ChosenStructurePoint [i] = false;
 			TemplateCreationTower.SetActive (false);
 			MyCamera.InvalidObject = true;

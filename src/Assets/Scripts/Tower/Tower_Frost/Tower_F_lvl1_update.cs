@@ -45,7 +45,7 @@ public class Tower_F_lvl1_update : MonoBehaviour {
             Radius_ScaleThis.SetActive(true);
             CanvasVar.SetActive(true);
             if (thisTowerActiv == true) {
-                MyTowerInfo.text = "Tower of the Frost of the 1st level \n • Slows down air and land purposes.\n • Action radius:" + G_O_VAR.T_F_Radius_2 + "meter";
+                MyTowerInfo.text = "Tower of the Frost of the 1st level \n • Slows down air and land purposes.\n • Action radius:" + G_O_VAR.T_F_Radius_1 + "meter";
 
 
             }
