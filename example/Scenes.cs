@@ -28,11 +28,23 @@ public static class Scenes {
 		Box(move.ColliderBoxAllmap.gameObject, 200, 200).transform.position = new Vector3(0, 0, -5);
 		move.ColliderBoxAllmap.gameObject.SetActive(false);
 
+		float[,] route = { { -20, 10 }, { -20, -10 }, { 20, -10 }, { 20, 10 } };
+		for (int i = 0; i < 4; i++)
+			Make("Point1_" + (i + 1), null, route[i, 0], route[i, 1], 0).tag = "Point1";
+		GameObject audioDead = Prefab(Make("Audio_Dead"));
+		Add<AudioSource>(audioDead);
+		foreach (string bullet in new[] { "Patron_T_LVL1", "Patron_T_LVL2", "Rocket_Bullet_LVL1", "Rocket_Bullet_LVL2", "Laser_Bullet_LVL1", "Laser_Bullet_LVL2" })
+			Prefab(Make(bullet));
+
 		GameObject gameUI = Make("GameUI");
 		gameUI.tag = "UI_Game";
 		Wave_Level1 waves = Add<Wave_Level1>(Make("Wave_Level1", null, -30, 10, 0));
-		for (int wave = 1; wave <= 5; wave++)
-			Field(waves, "Wave_" + wave).SetValue(waves, Prefab(Make("Wave_" + wave)));
+		for (int wave = 1; wave <= 5; wave++) {
+			GameObject prefab = Make("Wave_" + wave, null, -30, 10, 0);
+			for (int i = 0; i < wave; i++)
+				Mob(prefab.transform, -30 - 2 * i, audioDead);
+			Field(waves, "Wave_" + wave).SetValue(waves, Prefab(prefab));
+		}
 		waves.Time_Max = 230;
 		Wire(waves, gameUI.transform);
 		waves.Canvas_Win_Lose.SetActive(false);
@@ -44,6 +56,7 @@ public static class Scenes {
 		Make("PauseMenuUI").tag = "UI_PauseMenuActiv";
 
 		Box(Make("Map", null, 0, 0, 1), 200, 200).tag = "Map";
+		Add<Rocket_BulletUlta>(Make("Rocket_BulletUlta", null, 25, 40, 0)).Patricle = Prefab(Make("Patricle"));
 
 		GameObject sound = Prefab(Make("Sounds_Building"));
 		Add<AudioSource>(sound);
@@ -54,6 +67,17 @@ public static class Scenes {
 		Construction("Construction_R", -5, stages, Kind<Tower_R_lvl1_update, Tower_R_lvl2_update>("R", globals.Radius_T_R_lvl_1, globals.Radius_T_R_lvl_2, sound));
 		Construction("Construction_L", 5, stages, Kind<Tower_L_lvl1_update, Tower_L_lvl2_update>("L", globals.Radius_T_L_lvl_1, globals.Radius_T_L_lvl_2, sound));
 		Construction("Construction_F", 15, stages, Kind<Tower_F_lvl1_update, Tower_F_lvl2_update>("F", globals.Radius_T_F_lvl_1, globals.Radius_T_F_lvl_2, sound));
+	}
+
+	static void Mob(Transform wave, float x, GameObject audioDead) {
+		GameObject obj = Make("Mob", wave, x, wave.position.y, 0);
+		obj.tag = "mob";
+		Mob mob = Add<Mob>(obj);
+		mob.HP = mob.MaxHP = 100;
+		mob.speed = 4;
+		mob.Audio_Dead = audioDead;
+		mob.MaskaHP = Make("MaskaHP", obj.transform);
+		Add<RectTransform>(mob.MaskaHP).sizeDelta = new Vector2(1, 1);
 	}
 
 	// A build point and its build menu with the four buy buttons; on the second point "Machine gun" is a MoneyBatton.

@@ -279,4 +279,70 @@ public class LevelTests {
 		At(9.7f);
 		Assert.False(radius.activeInHierarchy);
 	}
+
+	[Fact]
+	public void AMobWalksTheRouteInNameOrder() {
+		At(0.04f);
+		Mob mob = GameObject.Find("Mob").GetComponent<Mob>();
+		GameObject[] route = { GameObject.Find("Point1_1"), GameObject.Find("Point1_2"), GameObject.Find("Point1_3"), GameObject.Find("Point1_4") };
+		Vector3 start = mob.transform.position;
+		At(1.04f);
+		Assert.Same(route[0], mob.NextPoint);
+		Assert.Equal(mob.speed, Vector3.Distance(start, mob.transform.position), 1);
+		for (int i = 1; i < route.Length; i++) {
+			while (mob.NextPoint == route[i - 1])
+				At(now + Game.Step);
+			Assert.Same(route[i], mob.NextPoint);
+			Assert.True(Vector3.Distance(mob.transform.position, route[i - 1].transform.position) < 1);
+		}
+		At(now + 20);
+		Assert.Equal(route[3].transform.position, mob.transform.position);
+	}
+
+	[Fact]
+	public void EachBulletKindTakesItsTowerLevelsDamageAndAKillPays() {
+		At(0.04f);
+		Mob mob = GameObject.Find("Mob").GetComponent<Mob>();
+		RectTransform bar = mob.MaskaHP.GetComponent<RectTransform>();
+		string[][] bullets = {
+			new[] { "Patron_T_LVL1", "T_T_Damage_1" }, new[] { "Patron_T_LVL2", "T_T_Damage_2" },
+			new[] { "Rocket_Bullet_LVL1", "T_R_Damage_1" }, new[] { "Rocket_Bullet_LVL2", "T_R_Damage_2" },
+			new[] { "Laser_Bullet_LVL1", "T_L_Damage_1" }, new[] { "Laser_Bullet_LVL2", "T_L_Damage_2" } };
+		int hp = mob.HP = 1000;
+		mob.MaxHP = 2000;
+		foreach (string[] bullet in bullets) {
+			game.Run("hit Mob " + bullet[0]);
+			hp -= Value(bullet[1]);
+			Assert.Equal(hp, mob.HP);
+		}
+		At(0.06f);
+		Assert.Equal((float)hp / 2000, mob.PercentHP);
+		Assert.Equal(mob.PercentHP, bar.sizeDelta.x);
+
+		GameValues values = Script<GameValues>("GOGameValues");
+		int money = values.ScaneMoney;
+		GameObject body = mob.gameObject;
+		mob.HP = 1;
+		game.Run("hit Mob Patron_T_LVL1");
+		Assert.Equal(money + 10, values.ScaneMoney);
+		Assert.True(mob.isDead);
+		Assert.NotNull(GameObject.Find("Audio_Dead(Clone)"));
+		At(0.1f);
+		Assert.DoesNotContain(body, Engine.Objects);
+	}
+
+	[Fact]
+	public void TheRocketUltimateFallsAndBurstsOnImpact() {
+		At(0.02f);
+		Transform rocket = GameObject.Find("Rocket_BulletUlta").transform;
+		float height = rocket.position.y;
+		At(1.02f);
+		Assert.Equal(height - 20, rocket.position.y, 1);
+		Assert.Null(GameObject.Find("Patricle(Clone)"));
+		game.Run("hit Rocket_BulletUlta Map");
+		Assert.Equal(rocket.position, GameObject.Find("Patricle(Clone)").transform.position);
+		At(2.02f);
+		game.Run("hit Rocket_BulletUlta Mob");
+		Assert.Equal(2, Count("Patricle(Clone)"));
+	}
 }

@@ -101,7 +101,7 @@ public class Mob : MonoBehaviour {
 		}
 		else if (Mob_Collision.gameObject.name == "Rocket_Bullet_LVL2(Clone)") { //2LVL
 
-			HP -= G_O_VAR.T_R_Damage_1;
+			HP -= G_O_VAR.T_R_Damage_2;
 			if (HP <= 0)
 			{
 				GameObject.Find("GOGameValues").GetComponent<GameValues>().ScaneMoney += 10;
