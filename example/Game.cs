@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 public class Game {
 	public const float Step = 0.02f;
-	public static readonly string[] Levels = { "Scene2_lvl1_new" };
+	public static readonly string[] Levels = { "Scene2_lvl1_new", "ChoseLevel" };
 	string requested;
 
 	public Game(string scene) {
@@ -34,7 +34,11 @@ public class Game {
 		}
 		Engine.Unload(false);
 		Application.loadedLevel = Array.IndexOf(Levels, scene);
-		Scenes.Level();
+		if (scene == "ChoseLevel")
+			Scenes.ChoseLevel();
+		else
+			Scenes.Level();
+		Engine.Frame(Step);
 	}
 
 	public void Run(string line) {

@@ -171,6 +171,20 @@ public static class Scenes {
 		return Prefab(tower);
 	}
 
+	// The upgrade room: each of its GameObject, Image and Text fields filled by an object of that name on its canvas.
+	public static void ChoseLevel() {
+		Prefabs.Clear();
+		Globals();
+		GameObject obj = Make("Update_Gun_Room");
+		Update_Gun_Room room = Add<Update_Gun_Room>(obj);
+		Add<Controller_Chose_LVL>(obj).enabled = false;
+		room.Update_Canvas = Make("Update_Canvas");
+		Wire(room, room.Update_Canvas.transform);
+		foreach (FieldInfo field in typeof(Update_Gun_Room).GetFields())
+			if (field.Name.StartsWith("Chose_") || field.Name.StartsWith("Already_Bought_"))
+				((GameObject)field.GetValue(room)).SetActive(false);
+	}
+
 	// The player's global values: made once and kept across loads.
 	static GO_Global_Var Globals() {
 		GameObject obj = GameObject.Find("GO_Global_Var");

@@ -98,13 +98,13 @@ public class LevelTests {
 		Assert.Equal(1f, Time.timeScale);
 
 		game.Run("call Pause.RestartScane");
-		Assert.Null(GameObject.Find("Wave_2(Clone)") ?? GameObject.Find("Wave_1(Clone)"));
+		Assert.Null(GameObject.Find("Wave_2(Clone)"));
 		Assert.NotSame(waves, Script<Wave_Level1>("Wave_Level1"));
-		string asked = null;
-		Application.loader = scene => asked = scene;
+		Assert.Equal("WAVE: 1/5", Script<Text>("Text_Wave").text);
 		game.Run("call Pause.SpeedScane1_2x");
 		game.Run("call Pause.WorldMap");
-		Assert.Equal("ChoseLevel", asked);
+		Assert.NotNull(GameObject.Find("Update_Canvas"));
+		Assert.Null(GameObject.Find("Wave_Level1"));
 		Assert.Equal(1f, Time.timeScale);
 	}
 
@@ -190,8 +190,9 @@ public class LevelTests {
 		PointConstrectionPercent construction = Script<PointConstrectionPercent>("Construction_T");
 		GameObject site = construction.gameObject;
 		RectTransform bar = construction.MaskaPCP.GetComponent<RectTransform>();
-		var stages = new System.Collections.Generic.List<float>();
-		GameObject stage = null;
+		var stages = new System.Collections.Generic.List<float> { construction.Start_TimeInt };
+		GameObject stage = construction.PMGS1;
+		Assert.NotNull(stage);
 		float size = 0;
 		while (Count("Tower_T_lvl1(Clone)") == 0) {
 			At(now + Game.Step);
@@ -200,7 +201,7 @@ public class LevelTests {
 			GameObject shown = construction.PMGS4 ?? construction.PMGS3 ?? construction.PMGS2 ?? construction.PMGS1;
 			if (shown != stage) {
 				stages.Add(construction.Start_TimeInt);
-				Assert.True(stage == null || !Engine.Objects.Contains(stage));
+				Assert.DoesNotContain(stage, Engine.Objects);
 				stage = shown;
 			}
 		}

@@ -1064,9 +1064,9 @@ public class Update_Gun_Room : MonoBehaviour {
 		Text_ImageGun.text="Stylish laser gun. That that there the stylish. Cool!!";
 		//Меняем текст на характеристиках
 		Text_Level.text="Level 2";
-		Text_Damage.text=""+G_O_VAR.T_L_Damage_1;
-		Text_Radius.text = "" + G_O_VAR.Radius_T_L_lvl_1.x/2;
-		Text_RechargeTime.text =""+(60/G_O_VAR.RechargeTime_T_L_1);
+		Text_Damage.text=""+G_O_VAR.T_L_Damage_2;
+		Text_Radius.text = "" + G_O_VAR.Radius_T_L_lvl_2.x/2;
+		Text_RechargeTime.text =""+(60/G_O_VAR.RechargeTime_T_L_2);
 		//Если Лазер 2 уровня не куплен, то предлагаем его купить за указанную сумму
 		if(!G_O_VAR.Using_Tower_T_L2){
 			//Меняем текст на цене улучшения
