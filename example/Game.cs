@@ -71,12 +71,16 @@ public class Game {
 		return all.FirstOrDefault(obj => obj.activeInHierarchy) ?? all.FirstOrDefault();
 	}
 
+	// The left button goes down with the pointer on the object, and comes up in the next frame.
 	void Click(string name) {
 		GameObject obj = GameObject.Find(name);
 		if (obj == null)
 			Console.WriteLine("no active " + name);
-		else
+		else {
 			Engine.Click(obj.transform.position - Camera.main.transform.position, Step);
+			Requested();
+			Engine.Frame(Step);
+		}
 	}
 
 	void Wait(float seconds) {
