@@ -197,7 +197,8 @@ public static class Scenes {
 	}
 
 	static GameObject Make(string name, Transform parent = null) {
-		return Make(name, parent, parent == null ? 0 : parent.position.x, parent == null ? 0 : parent.position.y, parent == null ? 0 : parent.position.z);
+		Vector3 at = parent == null ? new Vector3(0, 0, 0) : parent.position;
+		return Make(name, parent, at.x, at.y, at.z);
 	}
 
 	static GameObject Make(string name, Transform parent, float x, float y, float z) {

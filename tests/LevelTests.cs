@@ -9,7 +9,7 @@ public class LevelTests {
 	readonly Game game = new Game("Scene2_lvl1_new");
 	float now;
 
-	// Runs the game until that many seconds of unscaled time have passed since its start.
+	// Runs the game until the test's clock reads that many seconds (clicks leave the clock as it is).
 	void At(float seconds) {
 		game.Run("wait " + (seconds - now).ToString(System.Globalization.CultureInfo.InvariantCulture));
 		now = seconds;

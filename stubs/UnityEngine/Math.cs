@@ -50,10 +50,9 @@ namespace UnityEngine {
 		}
 	}
 
+	// Only the identity rotation is ever used here.
 	public struct Quaternion {
-		public float x, y, z, w;
-
-		public static Quaternion identity { get { return new Quaternion { w = 1f }; } }
+		public static Quaternion identity { get { return new Quaternion(); } }
 	}
 
 	public struct Color {

@@ -1,9 +1,9 @@
 // Stand-in for the Unity engine (not Unity's code): an orthographic camera, box colliders and the ray cast.
 namespace UnityEngine {
 
+	// Rays here all look along +z.
 	public struct Ray {
 		public Vector3 origin;
-		public Vector3 direction;
 	}
 
 	public struct RaycastHit {
@@ -35,7 +35,7 @@ namespace UnityEngine {
 		// Orthographic: the screen point is the world point offset by the camera's position, looking along +z.
 		public Ray ScreenPointToRay(Vector3 pos) {
 			Vector3 at = transform.position;
-			return new Ray { origin = new Vector3(at.x + pos.x, at.y + pos.y, at.z), direction = new Vector3(0f, 0f, 1f) };
+			return new Ray { origin = new Vector3(at.x + pos.x, at.y + pos.y, at.z) };
 		}
 	}
 
