@@ -90,31 +90,24 @@ public static class Scenes {
 		Wire(Add<Template_Creation_of_tower>(chosen.TemplateCreationTower), chosen.TemplateCreationTower.transform);
 		Transform menu = chosen.TemplateCreationTower.transform;
 		if (index == 1) {
-			MoneyBatton money = Add<MoneyBatton>(Button("Machine gun", menu, -2, 2));
+			MoneyBatton money = Button<MoneyBatton>("Machine gun", menu, -2, 2, chosen);
 			money.Cost = globals.Cost_MachineGunLVL1;
 			money.GOScaneValues = values;
-			money.TPIC = chosen;
-			money.MyPointIsCh = point;
-		} else {
-			MachineButton machine = Add<MachineButton>(Button("Machine gun", menu, -2, 2));
-			machine.TPIC = chosen;
-			machine.MyPointIsCh = point;
-		}
-		RocketButton rocket = Add<RocketButton>(Button("Rocket gun", menu, 2, 2));
-		rocket.TPIC = chosen;
-		rocket.MyPointIsCh = point;
-		LaserButton laser = Add<LaserButton>(Button("Laser gun", menu, -2, -2));
-		laser.TPIC = chosen;
-		laser.MyPointIsCh = point;
-		FreezingButton freezing = Add<FreezingButton>(Button("Magic gun", menu, 2, -2));
-		freezing.TPIC = chosen;
-		freezing.MyPointIsCh = point;
+		} else
+			Button<MachineButton>("Machine gun", menu, -2, 2, chosen);
+		Button<RocketButton>("Rocket gun", menu, 2, 2, chosen);
+		Button<LaserButton>("Laser gun", menu, -2, -2, chosen);
+		Button<FreezingButton>("Magic gun", menu, 2, -2, chosen);
 		chosen.TemplateCreationTower.SetActive(false);
 	}
 
-	static GameObject Button(string name, Transform menu, float x, float y) {
-		GameObject button = Box(Make(name, menu, menu.position.x + x, menu.position.y + y, -1), 1.5f, 1.5f);
-		Add<Renderer>(button);
+	// A buy button on the menu, holding its point as TPIC and MyPointIsCh.
+	static T Button<T>(string name, Transform menu, float x, float y, ThePointIsChosen1 chosen) where T : MonoBehaviour, new() {
+		GameObject obj = Box(Make(name, menu, menu.position.x + x, menu.position.y + y, -1), 1.5f, 1.5f);
+		Add<Renderer>(obj);
+		T button = Add<T>(obj);
+		Field(button, "TPIC").SetValue(button, chosen);
+		Field(button, "MyPointIsCh").SetValue(button, chosen.gameObject);
 		return button;
 	}
 
