@@ -12,9 +12,19 @@ public static class Scenes {
 		GO_Global_Var globals = Globals();
 		GameValues values = Add<GameValues>(Make("GOGameValues"));
 
+		GameObject sound = Prefab(Make("Sounds_Building"));
+		Add<AudioSource>(sound);
+		GameObject[] stages = new GameObject[4];
+		for (int i = 0; i < 4; i++)
+			stages[i] = Prefab(Make("PrefabMachineGunStage" + (i + 1)));
+		GameObject[] constructions = {
+			Construction("Construction_T", stages, Kind<Tower_T_lvl1_update, Tower_T_lvl2_update>("T", globals.Radius_T_T_lvl_1, globals.Radius_T_T_lvl_2, sound)),
+			Construction("Construction_R", stages, Kind<Tower_R_lvl1_update, Tower_R_lvl2_update>("R", globals.Radius_T_R_lvl_1, globals.Radius_T_R_lvl_2, sound)),
+			Construction("Construction_L", stages, Kind<Tower_L_lvl1_update, Tower_L_lvl2_update>("L", globals.Radius_T_L_lvl_1, globals.Radius_T_L_lvl_2, sound)),
+			Construction("Construction_F", stages, Kind<Tower_F_lvl1_update, Tower_F_lvl2_update>("F", globals.Radius_T_F_lvl_1, globals.Radius_T_F_lvl_2, sound)) };
 		// The build points come before Main Camera: a point's Update sees a click before PointCreationTower's does.
 		for (int i = 0; i < 2; i++)
-			BuildPoint(i, -10 + 20 * i, 5, globals, values);
+			BuildPoint(i, -10 + 20 * i, 5, globals, values, constructions);
 
 		GameObject camera = Make("Main Camera", null, 0, 0, -10);
 		camera.tag = "MainCamera";
@@ -58,15 +68,6 @@ public static class Scenes {
 		Box(Make("Map", null, 0, 0, 1), 200, 200).tag = "Map";
 		Add<Rocket_BulletUlta>(Make("Rocket_BulletUlta", null, 25, 40, 0)).Patricle = Prefab(Make("Patricle"));
 
-		GameObject sound = Prefab(Make("Sounds_Building"));
-		Add<AudioSource>(sound);
-		GameObject[] stages = new GameObject[4];
-		for (int i = 0; i < 4; i++)
-			stages[i] = Prefab(Make("PrefabMachineGunStage" + (i + 1)));
-		Construction("Construction_T", -15, stages, Kind<Tower_T_lvl1_update, Tower_T_lvl2_update>("T", globals.Radius_T_T_lvl_1, globals.Radius_T_T_lvl_2, sound));
-		Construction("Construction_R", -5, stages, Kind<Tower_R_lvl1_update, Tower_R_lvl2_update>("R", globals.Radius_T_R_lvl_1, globals.Radius_T_R_lvl_2, sound));
-		Construction("Construction_L", 5, stages, Kind<Tower_L_lvl1_update, Tower_L_lvl2_update>("L", globals.Radius_T_L_lvl_1, globals.Radius_T_L_lvl_2, sound));
-		Construction("Construction_F", 15, stages, Kind<Tower_F_lvl1_update, Tower_F_lvl2_update>("F", globals.Radius_T_F_lvl_1, globals.Radius_T_F_lvl_2, sound));
 	}
 
 	static void Mob(Transform wave, float x, GameObject audioDead) {
@@ -80,8 +81,9 @@ public static class Scenes {
 		Add<RectTransform>(mob.MaskaHP).sizeDelta = new Vector2(1, 1);
 	}
 
-	// A build point and its build menu with the four buy buttons; on the second point "Machine gun" is a MoneyBatton.
-	static void BuildPoint(int index, float x, float y, GO_Global_Var globals, GameValues values) {
+	// A build point and its build menu with the four buy buttons, each with its kind's construction; on the second point
+	// "Machine gun" is a MoneyBatton.
+	static void BuildPoint(int index, float x, float y, GO_Global_Var globals, GameValues values, GameObject[] constructions) {
 		GameObject point = Box(Make("The point is chosen" + index, null, x, y, 0), 2, 2);
 		point.tag = "The point is chosen";
 		ThePointIsChosen1 chosen = Add<ThePointIsChosen1>(point);
@@ -90,30 +92,31 @@ public static class Scenes {
 		Wire(Add<Template_Creation_of_tower>(chosen.TemplateCreationTower), chosen.TemplateCreationTower.transform);
 		Transform menu = chosen.TemplateCreationTower.transform;
 		if (index == 1) {
-			MoneyBatton money = Button<MoneyBatton>("Machine gun", menu, -2, 2, chosen);
+			MoneyBatton money = Button<MoneyBatton>("Machine gun", menu, -2, 2, chosen, constructions[0]);
 			money.Cost = globals.Cost_MachineGunLVL1;
 			money.GOScaneValues = values;
 		} else
-			Button<MachineButton>("Machine gun", menu, -2, 2, chosen);
-		Button<RocketButton>("Rocket gun", menu, 2, 2, chosen);
-		Button<LaserButton>("Laser gun", menu, -2, -2, chosen);
-		Button<FreezingButton>("Magic gun", menu, 2, -2, chosen);
+			Button<MachineButton>("Machine gun", menu, -2, 2, chosen, constructions[0]);
+		Button<RocketButton>("Rocket gun", menu, 2, 2, chosen, constructions[1]);
+		Button<LaserButton>("Laser gun", menu, -2, -2, chosen, constructions[2]);
+		Button<FreezingButton>("Magic gun", menu, 2, -2, chosen, constructions[3]);
 		chosen.TemplateCreationTower.SetActive(false);
 	}
 
-	// A buy button on the menu, holding its point as TPIC and MyPointIsCh.
-	static T Button<T>(string name, Transform menu, float x, float y, ThePointIsChosen1 chosen) where T : MonoBehaviour, new() {
+	// A buy button on the menu, holding its point as TPIC and MyPointIsCh, and the construction it starts.
+	static T Button<T>(string name, Transform menu, float x, float y, ThePointIsChosen1 chosen, GameObject construction) where T : MonoBehaviour, new() {
 		GameObject obj = Box(Make(name, menu, menu.position.x + x, menu.position.y + y, -1), 1.5f, 1.5f);
 		Add<Renderer>(obj);
 		T button = Add<T>(obj);
 		Field(button, "TPIC").SetValue(button, chosen);
 		Field(button, "MyPointIsCh").SetValue(button, chosen.gameObject);
+		Field(button, "Obj_Tower_lvl1").SetValue(button, construction);
 		return button;
 	}
 
-	// A tower under construction: four stages, then the level-1 tower.
-	static void Construction(string name, float x, GameObject[] stages, GameObject tower) {
-		GameObject obj = Make(name, null, x, -5, 0);
+	// The prefab of a tower under construction: four stages, then the level-1 tower.
+	static GameObject Construction(string name, GameObject[] stages, GameObject tower) {
+		GameObject obj = Make(name);
 		PointConstrectionPercent construction = Add<PointConstrectionPercent>(obj);
 		construction.PrefabMachineGunStage1 = stages[0];
 		construction.PrefabMachineGunStage2 = stages[1];
@@ -121,6 +124,7 @@ public static class Scenes {
 		construction.PrefabMachineGunStage4 = stages[3];
 		construction.PrefabMachineGunStage5 = tower;
 		construction.MaskaPCP = Bar(obj);
+		return Prefab(obj);
 	}
 
 	static GameObject Bar(GameObject obj) {

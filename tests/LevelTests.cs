@@ -151,12 +151,12 @@ public class LevelTests {
 	}
 
 	[Theory]
-	[InlineData(0, "Machine gun", "MachineGun", "Cost_MachineGunLVL1")]
-	[InlineData(0, "Rocket gun", "RocketGun", "Cost_MachineRocketLVL1")]
-	[InlineData(0, "Laser gun", "LaserGun", "Cost_MachineLaserLVL1")]
-	[InlineData(0, "Magic gun", "FreezingGun", "Cost_MachineFreezingLVL1")]
-	[InlineData(1, "Machine gun", "MachineGun", "Cost_MachineGunLVL1")]
-	public void ABuyButtonSellsItsTowerOnlyForMoneyEnough(int index, string button, string gun, string cost) {
+	[InlineData(0, "Machine gun", "MachineGun", "Cost_MachineGunLVL1", "T")]
+	[InlineData(0, "Rocket gun", "RocketGun", "Cost_MachineRocketLVL1", "R")]
+	[InlineData(0, "Laser gun", "LaserGun", "Cost_MachineLaserLVL1", "L")]
+	[InlineData(0, "Magic gun", "FreezingGun", "Cost_MachineFreezingLVL1", "F")]
+	[InlineData(1, "Machine gun", "MachineGun", "Cost_MachineGunLVL1", "T")]
+	public void ABuyButtonSellsItsTowerOnlyForMoneyEnough(int index, string button, string gun, string cost, string kind) {
 		At(0.02f);
 		GameValues values = Script<GameValues>("GOGameValues");
 		ThePointIsChosen1 point = Script<ThePointIsChosen1>("The point is chosen" + index);
@@ -172,6 +172,7 @@ public class LevelTests {
 		Assert.Equal(price - 1, values.ScaneMoney);
 		Assert.False((bool)script.GetType().GetField(gun).GetValue(script));
 		Assert.True(point.gameObject.activeSelf);
+		Assert.Equal(0, Count("Construction_" + kind + "(Clone)"));
 
 		values.ScaneMoney = price;
 		At(0.2f);
@@ -183,11 +184,14 @@ public class LevelTests {
 		Assert.False(point.gameObject.activeSelf);
 		Assert.False(point.TemplateCreationTower.activeSelf);
 		Assert.Equal(new[] { false, false }, Camera.main.GetComponent<PointCreationTower>().ChosenStructurePoint);
+		Assert.Equal(point.transform.position, GameObject.Find("Construction_" + kind + "(Clone)").transform.position);
 	}
 
 	[Fact]
 	public void ATowerIsBuiltInStagesAndAnUpgradeLeavesTheNextTowerOnce() {
-		PointConstrectionPercent construction = Script<PointConstrectionPercent>("Construction_T");
+		game.Run("click The point is chosen0");
+		game.Run("click Machine gun");
+		PointConstrectionPercent construction = Script<PointConstrectionPercent>("Construction_T(Clone)");
 		GameObject site = construction.gameObject;
 		RectTransform bar = construction.MaskaPCP.GetComponent<RectTransform>();
 		var stages = new System.Collections.Generic.List<float> { construction.Start_TimeInt };
@@ -231,7 +235,7 @@ public class LevelTests {
 		At(6);
 		GO_Global_Var globals = Script<GO_Global_Var>("GO_Global_Var");
 		GameValues values = Script<GameValues>("GOGameValues");
-		GameObject tower = GameObject.Find("Tower_" + kind + "_lvl1(Clone)");
+		GameObject tower = Object.Instantiate(Scenes.Prefabs["Tower_" + kind + "_lvl1"], new Vector3(0, -5, 0), Quaternion.identity);
 		MonoBehaviour script = tower.GetComponent<MonoBehaviour>();
 		Text info = (Text)script.GetType().GetField("MyTowerInfo").GetValue(script);
 		GameObject radius = (GameObject)script.GetType().GetField("Radius_ScaleThis").GetValue(script);

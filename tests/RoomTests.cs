@@ -81,12 +81,8 @@ public class RoomTests {
 		game.Run("call Update_Gun_Room.Pressed_Turellvl2");
 		game.Run("call Update_Gun_Room.Pressed_Update_Gun");
 		game.Run("load Scene2_lvl1_new");
-		game.Run("wait 6");
-		Game.Named("GOGameValues").GetComponent<GameValues>().ScaneMoney = globals.Cost_MachineGunLVL2;
-		foreach (string name in new[] { "Tower_T_lvl1(Clone)", "Button_nextlvl", "Button_nextlvl" }) {
-			game.Run("click " + name);
-			game.Run("wait 0.02");
-		}
+		foreach (string line in new[] { "click The point is chosen0", "click Machine gun", "wait 11", "click Tower_T_lvl1(Clone)", "wait 0.02", "click Button_nextlvl", "wait 0.02", "click Button_nextlvl" })
+			game.Run(line);
 		Assert.NotNull(GameObject.Find("Upgrade_T_lvl2(Clone)"));
 	}
 }

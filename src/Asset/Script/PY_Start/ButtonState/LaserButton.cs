@@ -14,6 +14,8 @@ public class LaserButton : MonoBehaviour {
 
 	public bool LaserGun;
 
+	public GameObject Obj_Tower_lvl1;
+
 	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
@@ -54,6 +56,7 @@ public class LaserButton : MonoBehaviour {
 						GOScaneValues.ScaneMoney -= G_O_VAR.Cost_MachineLaserLVL1;
 						//Активируем купленное оружие
 						LaserGun = true;
+						Instantiate (Obj_Tower_lvl1, MyPointIsCh.transform.position, Quaternion.identity);
 
 						//Активируем переменную чтоб этот класс рабтал только в пустых точках
 						TPIC.Activation = true;

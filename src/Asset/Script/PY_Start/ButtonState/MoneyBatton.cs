@@ -10,6 +10,8 @@ public class MoneyBatton : MonoBehaviour {
 
 	public bool MachineGun;
 
+	public GameObject Obj_Tower_lvl1;
+
 	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
@@ -39,6 +41,7 @@ public class MoneyBatton : MonoBehaviour {
 						GOScaneValues.ScaneMoney -= Cost;
 						//Активируем купленное оружие
 						MachineGun = true;
+						Instantiate (Obj_Tower_lvl1, MyPointIsCh.transform.position, Quaternion.identity);
 
 						TPIC.Activation = true;
 

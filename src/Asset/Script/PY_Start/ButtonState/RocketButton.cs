@@ -13,6 +13,8 @@ public class RocketButton : MonoBehaviour {
 
 	public bool RocketGun;
 
+	public GameObject Obj_Tower_lvl1;
+
 	public ThePointIsChosen1 TPIC;
 
 	public GameObject MyPointIsCh;
@@ -53,6 +55,7 @@ public class RocketButton : MonoBehaviour {
 						GOScaneValues.ScaneMoney -= G_O_VAR.Cost_MachineRocketLVL1;
 						//Активируем купленное оружие
 						RocketGun = true;
+						Instantiate (Obj_Tower_lvl1, MyPointIsCh.transform.position, Quaternion.identity);
 
 						//Активируем переменную чтоб этот класс рабтал только в пустых точках
 						TPIC.Activation = true;
