@@ -47,7 +47,12 @@ public class Game {
 		switch (words[0]) {
 		case "click": Click(arg); break;
 		case "call": Call(arg); break;
-		case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+		case "wait":
+			if (float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+				Wait(seconds);
+			else
+				Console.WriteLine("no seconds in " + line);
+			break;
 		case "hit": Hit(arg); break;
 		case "show": Show(arg); break;
 		case "load": Load(arg); break;

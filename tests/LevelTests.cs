@@ -97,7 +97,9 @@ public class LevelTests {
 		Assert.Equal("1x", Script<Text>("SpeedScane").text);
 		Assert.Equal(1f, Time.timeScale);
 
+		game.Run("call Pause.PauseActiv");
 		game.Run("call Pause.RestartScane");
+		Assert.Equal(1f, Time.timeScale);
 		Assert.Null(GameObject.Find("Wave_2(Clone)"));
 		Assert.NotSame(waves, Script<Wave_Level1>("Wave_Level1"));
 		Assert.Equal("WAVE: 1/5", Script<Text>("Text_Wave").text);

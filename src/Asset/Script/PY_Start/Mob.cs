@@ -62,6 +62,8 @@ public class Mob : MonoBehaviour {
     //Столкновение с пулей
     void OnCollisionEnter(Collision Mob_Collision)
     {
+		if (isDead)
+			return;
 		
 		//Разрушение от пули автомата
 		if (Mob_Collision.gameObject.name == "Patron_T_LVL1(Clone)") { //1LVL

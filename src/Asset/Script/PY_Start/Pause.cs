@@ -88,6 +88,7 @@ public class Pause : MonoBehaviour {
 	}
 	public void RestartScane () {
 
+		Time.timeScale = 1f;
 		// В данном случае мы просто делаем рестарт активной сцены, но также можно указать и другую
 		Application.LoadLevel(Application.loadedLevel);
 	}

@@ -40,7 +40,6 @@ public class Template_Creation_of_tower : MonoBehaviour {
         transform.localScale = ThisTemplateNyll;
 
         TemplateMax = new Vector3(1f, 1f, 1f);
-        transform.localScale = TemplateMax;
     }
 
     void OnDisable() {
