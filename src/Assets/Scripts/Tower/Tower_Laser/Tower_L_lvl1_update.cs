@@ -62,16 +62,16 @@ public class Tower_L_lvl1_update : MonoBehaviour {
             //обновление башни
             Button_Shablon_T_L_LVL2activ.SetActive(false);
         }
-        RaycastHit See; //Переменная RaycastHit
-        Ray Bullets = Camera.main.ScreenPointToRay(Input.mousePosition); //Нажатие выстрелили
-        if (Physics.Raycast(Bullets, out See)) {
+        RaycastHit hit; //Переменная RaycastHit
+        Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); //Нажатие выстрелили
+        if (Physics.Raycast(ray, out hit)) {
             if (Input.GetMouseButtonDown(0)) { // Если была нажата кнопка
-                if (See.collider != MyCollider && See.collider.tag != "UI_ButtonTower") { // Если мы не попали на текущую башню .а также не попали на кнопку башни
+                if (hit.collider != MyCollider && hit.collider.tag != "UI_ButtonTower") { // Если мы не попали на текущую башню .а также не попали на кнопку башни
                     ActivRadius = false; //Делаем радиус НЕ видимым.
                     thisTowerActiv = false;
                     Debug.Log("Это не то что нужно)");
                 }
-                if (See.collider == MyCollider) {//Если мы попали на текущую башню
+                if (hit.collider == MyCollider) {//Если мы попали на текущую башню
                     if (ActivRadius == true) {
                         ActivRadius = false; // если радиус виден,то мы отключаем его
                         thisTowerActiv = false;
@@ -83,7 +83,7 @@ public class Tower_L_lvl1_update : MonoBehaviour {
                         Debug.Log("Активируем видимость радиуса \n Ухахах");
                     }
                 }
-                if (See.collider.name == Button_nextlvl.name) {
+                if (hit.collider.name == Button_nextlvl.name) {
                     //Если мы нажали на кнопку улучшения башни
                     //Проверка на наличие денег
                     if ((G_O_VAR.Using_Tower_T_L2) &&
