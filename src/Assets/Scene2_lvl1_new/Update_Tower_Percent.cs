@@ -26,7 +26,6 @@ public class Update_Tower_Percent : MonoBehaviour {
 		PercentHP = StartTime /2.8f;
 			rt.sizeDelta = new Vector2 (PercentHP, 1);
 		StartTime += Time.deltaTime;
-		Start_TimeInt = StartTime;
 		Start_TimeInt = Mathf.Round (StartTime);
 		if (Start_TimeInt == 3) {
 			Debug.Log ("Вторая стадия");

@@ -33,7 +33,7 @@ public class Mob : MonoBehaviour {
 
     private void Update() {
         
-        PercentHP = (float)HP / (float)MaxHP;
+        PercentHP = (float)HP / MaxHP;
         rt.sizeDelta = new Vector2 (PercentHP, 1);
         float step = speed * Time.deltaTime;
 

@@ -41,7 +41,6 @@ public class PointConstrectionPercent : MonoBehaviour {
 		rt.sizeDelta = new Vector2 (PercentHP, 1);
 
 		StartTime += Time.deltaTime;
-		Start_TimeInt = StartTime;
 		Start_TimeInt = Mathf.Round(StartTime);
 
 
