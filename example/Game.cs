@@ -59,11 +59,11 @@ public class Game {
 		case "": break;
 		default: Console.WriteLine("unknown command " + words[0]); break;
 		}
-		Requested();
+		LoadRequested();
 	}
 
 	// Loads the scene that a script asked for with Application.LoadLevel.
-	void Requested() {
+	void LoadRequested() {
 		string scene = requested;
 		requested = null;
 		if (scene != null)
@@ -83,7 +83,7 @@ public class Game {
 			Console.WriteLine("no active " + name);
 		else {
 			Engine.Click(obj.transform.position - Camera.main.transform.position, Step);
-			Requested();
+			LoadRequested();
 			Engine.Frame(Step);
 		}
 	}
@@ -91,7 +91,7 @@ public class Game {
 	void Wait(float seconds) {
 		for (int frame = (int)Math.Round(seconds / Step); frame > 0; frame--) {
 			Engine.Frame(Step);
-			Requested();
+			LoadRequested();
 		}
 	}
 

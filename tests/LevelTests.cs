@@ -323,7 +323,7 @@ public class LevelTests {
 			Assert.Equal(hp, mob.HP);
 		}
 		At(0.06f);
-		Assert.Equal((float)hp / 2000, mob.PercentHP);
+		Assert.Equal((float)hp / mob.MaxHP, mob.PercentHP);
 		Assert.Equal(mob.PercentHP, bar.sizeDelta.x);
 
 		GameValues values = Script<GameValues>("GOGameValues");

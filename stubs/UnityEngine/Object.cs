@@ -18,7 +18,7 @@ namespace UnityEngine {
 			return (Object)MemberwiseClone();
 		}
 
-		internal void Alive() {
+		internal void ThrowIfDestroyed() {
 			if (destroyed)
 				throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
 		}
@@ -80,10 +80,10 @@ namespace UnityEngine {
 			return copy;
 		}
 
-		public GameObject gameObject { get { Alive(); return this; } }
-		public Transform transform { get { Alive(); return (Transform)components[0]; } }
+		public GameObject gameObject { get { ThrowIfDestroyed(); return this; } }
+		public Transform transform { get { ThrowIfDestroyed(); return (Transform)components[0]; } }
 
-		public bool activeSelf { get { Alive(); return active; } }
+		public bool activeSelf { get { ThrowIfDestroyed(); return active; } }
 
 		public bool activeInHierarchy {
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
@@ -107,7 +107,7 @@ namespace UnityEngine {
 		}
 
 		public T GetComponent<T>() {
-			Alive();
+			ThrowIfDestroyed();
 			foreach (Component c in components)
 				if (c is T found)
 					return found;
@@ -115,7 +115,7 @@ namespace UnityEngine {
 		}
 
 		public T[] GetComponents<T>() {
-			Alive();
+			ThrowIfDestroyed();
 			return components.OfType<T>().ToArray();
 		}
 
@@ -146,7 +146,7 @@ namespace UnityEngine {
 	public class Component : Object {
 		internal GameObject owner;
 
-		public GameObject gameObject { get { Alive(); return owner; } }
+		public GameObject gameObject { get { ThrowIfDestroyed(); return owner; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
@@ -159,7 +159,7 @@ namespace UnityEngine {
 	// Positions are kept in world space; moving an object moves its children with it.
 	public class Transform : Component {
 		Vector3 world;
-		Transform up;
+		Transform parentTransform;
 		internal List<Transform> children = new List<Transform>();
 		public Vector3 localScale = Vector3.one;
 		public Quaternion rotation = Quaternion.identity;
@@ -175,13 +175,13 @@ namespace UnityEngine {
 		}
 
 		public Transform parent {
-			get { return up; }
+			get { return parentTransform; }
 			set {
-				if (up != null)
-					up.children.Remove(this);
-				up = value;
-				if (up != null)
-					up.children.Add(this);
+				if (parentTransform != null)
+					parentTransform.children.Remove(this);
+				parentTransform = value;
+				if (parentTransform != null)
+					parentTransform.children.Add(this);
 			}
 		}
 
